@@ -375,6 +375,7 @@ namespace StampFileCreator
             m_chkVelrabex.IsChecked = false;
             m_chkTelnoTia.IsChecked = false;
             m_chkKronos.IsChecked = false;
+            m_chkIDox.IsChecked = false;
             m_chkLaborDeployment.IsChecked = false;
             m_chkLawsonInterface.IsChecked = false;
             m_chkLicenseActivation.IsChecked = false;
@@ -425,6 +426,7 @@ namespace StampFileCreator
             m_chkDigitalDashboardIsNumericDashboard.IsChecked = false;
             m_chkDigitalDashboardIsAimsIntegratedSecurity.IsChecked = false;
             m_chkDigitalDashboardIsSqlQuery.IsChecked = false;
+            m_chkRDViewsOnly.IsChecked = false;
 
             
         

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using Silverlight;
@@ -91,7 +93,7 @@ namespace StampFileCreator.Tests
 
         protected static void Until(Func<bool> oCondition)
         {
-            Assert.True(Host.RunUntil(oCondition, 30000));
+            Assert.True(Host.RunUntil(oCondition, 30000), Printed);
         }
 
         /// <summary>
@@ -116,6 +118,50 @@ namespace StampFileCreator.Tests
                     return m_oOutput.ToString();
                 }
             }
+        }
+
+        private FieldInfo[] Controls
+        {
+            get { return typeof(MainPage).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(o => typeof(Control).IsAssignableFrom(o.FieldType)).ToArray(); }
+        }
+
+        /// <summary>
+        /// Gives every field of the record a value other than its default, through typed commands.
+        /// </summary>
+        protected void Fill(string sSerialNumber, string sName)
+        {
+            Do("type m_txtSerialNumber " + sSerialNumber, "focus m_txtName");
+            Until(() => m_oPage.IsEnabled && Get<TextBox>("m_txtName").Text == string.Empty);
+            int iCount = 10;
+            foreach (FieldInfo oField in Controls)
+            {
+                // PartsSource excludes PartsSource Lite; Field Link Laptop and Field Access are not in the record.
+                if (oField.FieldType == typeof(CheckBox) && oField.Name != "m_chkPartsSource" && oField.Name != "m_chkFieldLinkLaptop" && oField.Name != "m_chkFieldAccess")
+                {
+                    Do("click " + oField.Name);
+                }
+                else if (oField.Name.StartsWith("m_txtCount") || oField.Name.StartsWith("m_txtDigitalDashboard"))
+                {
+                    Do("type " + oField.Name + " " + iCount++);
+                }
+            }
+            Do("type m_txtName " + sName, "type m_txtState OH", "click m_radMultiUser", "select m_cboVersion 9.5",
+               "select m_cboDigitalDashboardVersion 9.0", "type m_dtTermination 2031-05-06", "type m_dtPartsSourceLiteExpire 2032-07-08");
+        }
+
+        /// <summary>
+        /// The values of the form but the serial number and the generated key.
+        /// </summary>
+        protected string Snapshot()
+        {
+            StringBuilder oText = new StringBuilder();
+            foreach (FieldInfo oField in Controls.Where(o => o.Name != "m_txtSerialNumber" && o.Name != "m_txtPartsSourceLiteKey"))
+            {
+                object oControl = oField.GetValue(m_oPage);
+                object oValue = (oControl as TextBox)?.Text ?? (oControl as ToggleButton)?.IsChecked ?? (oControl as ComboBox)?.SelectedItem ?? (oControl as DatePicker)?.SelectedDate;
+                oText.AppendLine(oField.Name + "=" + oValue);
+            }
+            return oText.ToString();
         }
 
         /// <summary>

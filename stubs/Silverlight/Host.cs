@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -81,6 +82,9 @@ namespace Silverlight
                 string[] asPair = sPair.Split(new char[] { '=' }, 2);
                 oInitParams[asPair[0].Trim()] = asPair.Length > 1 ? asPair[1].Trim() : string.Empty;
             }
+            // Mono reads a configuration section on first use, and not safely from two threads at
+            // once: the one that WCF's serializer reads is read here, before calls run in parallel.
+            ConfigurationManager.GetSection("system.runtime.serialization/dataContractSerializer");
             System.Windows.Input.FocusManager.m_oFocused = null;
             ChildWindow.m_oOpen.Clear();
             m_oFileAnswers.Clear();
