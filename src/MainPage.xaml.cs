@@ -966,11 +966,11 @@ namespace StampFileCreator
         private void OnSaveRecordCompleted(object sender, SaveRecordCompletedEventArgs e)
         {
 
-            // On error, the page stays disabled because the re-enable only happens on the success
-            // path.
+            // On error, the message is shown and the page is unlocked so the save can be retried.
             if (e.Error != null)
             {
                 MessageBox.Show(e.Error.Message, "Error (SaveRecord)", MessageBoxButton.OK);
+                this.Dispatcher.BeginInvoke(() => { this.IsEnabled = true; });
             }
             else
             {

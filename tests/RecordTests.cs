@@ -8,6 +8,13 @@ namespace StampFileCreator.Tests
 {
     public class RecordTests : PageTest
     {
+        private readonly StampServiceProcess m_oService;
+
+        public RecordTests(StampServiceProcess oService)
+        {
+            m_oService = oService;
+        }
+
         [Fact]
         public void LookUpFillsTheWholeFormFromTheStoredRecord()
         {
@@ -118,6 +125,23 @@ namespace StampFileCreator.Tests
 
             Do("type m_txtSerialNumber ", "click m_btnUndo");
             Assert.Equal(sDefaults, Snapshot());
+        }
+
+        [Fact]
+        public void FailedSaveShowsTheErrorAndUnlocksThePage()
+        {
+            Start("IsSaveEnabled=true");
+            m_oService.Stop();
+            try
+            {
+                Expect("[MessageBox] Error (SaveRecord): ", "type m_txtName Offline", "click m_btnSave");
+                Host.RunUntil(() => false, 1000);
+                Assert.True(m_oPage.IsEnabled);
+            }
+            finally
+            {
+                m_oService.Start();
+            }
         }
     }
 }
