@@ -58,14 +58,16 @@ namespace Silverlight
             oReader.IsBackground = true;
             oReader.Start();
 
+            // The first service calls of a start take a while under Mono.
+            Settle(3000);
             string sLine = null;
             do
             {
-                Settle();
+                Settle(500);
                 RunUntil(() => oLines.TryTake(out sLine) || oLines.IsCompleted, Timeout.Infinite);
             }
             while (sLine != null && Execute(sLine));
-            Settle();
+            Settle(500);
             Application.Current.OnExit();
             Console.Out.Flush();
         }
@@ -124,11 +126,11 @@ namespace Silverlight
 
         /// <summary>
         /// Waits as a user does before the next input: the work in hand is done, nothing new has
-        /// come for a moment, and the page is not locked (for ten seconds at most).
+        /// come for iQuietMilliseconds, and the page is not locked (for ten seconds at most).
         /// </summary>
-        private static void Settle()
+        private static void Settle(int iQuietMilliseconds)
         {
-            RunUntil(() => m_oQuiet.ElapsedMilliseconds >= 500 && ((FrameworkElement)Application.Current.RootVisual).IsEnabledInTree, 10000);
+            RunUntil(() => m_oQuiet.ElapsedMilliseconds >= iQuietMilliseconds && ((FrameworkElement)Application.Current.RootVisual).IsEnabledInTree, 10000);
         }
 
         /// <summary>
@@ -183,51 +185,53 @@ namespace Silverlight
         private static void Input(string sCommand, FrameworkElement oElement, string sText)
         {
             Control oControl = oElement as Control;
+            ButtonBase oButton = oElement as ButtonBase;
             TextBox oTextBox = oElement as TextBox;
             DatePicker oDatePicker = oElement as DatePicker;
             ComboBox oComboBox = oElement as ComboBox;
-            ButtonBase oButton = oElement as ButtonBase;
-            if (sCommand == "enter")
+            DateTime dtDate = DateTime.MinValue;
+            switch (sCommand)
             {
-                oElement.RaiseMouseEnter();
+                case "enter":
+                    oElement.RaiseMouseEnter();
+                    return;
+                case "leave":
+                    oElement.RaiseMouseLeave();
+                    return;
+                case "click" when oButton == null:
+                    oElement.RaiseMouseLeftButtonUp();
+                    return;
             }
-            else if (sCommand == "leave")
+            bool bTakesIt = sCommand == "select" ? oComboBox != null
+                : sCommand != "type" ? oControl != null
+                : (oTextBox != null && !oTextBox.IsReadOnly)
+                  || (oDatePicker != null && (sText == string.Empty || DateTime.TryParseExact(sText, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtDate)));
+            if (!bTakesIt)
             {
-                oElement.RaiseMouseLeave();
+                Print("Host", oElement.Name + " does not take: " + sCommand + " " + sText);
+                return;
             }
-            else if (sCommand == "click" && oButton == null)
+            oControl.Focus();
+            if (sCommand == "click")
             {
-                oElement.RaiseMouseLeftButtonUp();
+                ToggleButton oToggle = oButton as ToggleButton;
+                if (oToggle != null)
+                {
+                    oToggle.IsChecked = oToggle is RadioButton || oToggle.IsChecked != true;
+                }
+                oButton.RaiseClick();
             }
-            else if (oControl == null || (sCommand == "type" && (oTextBox == null || oTextBox.IsReadOnly) && oDatePicker == null)
-                     || (sCommand == "select" && oComboBox == null))
+            else if (sCommand == "select")
             {
-                Print("Host", oElement.Name + " does not take " + sCommand);
+                oComboBox.SelectedItem = oComboBox.Items.FirstOrDefault(o => o.ToString() == sText);
             }
-            else
+            else if (sCommand == "type" && oTextBox != null)
             {
-                oControl.Focus();
-                if (sCommand == "click")
-                {
-                    ToggleButton oToggle = oButton as ToggleButton;
-                    if (oToggle != null)
-                    {
-                        oToggle.IsChecked = oToggle is RadioButton || oToggle.IsChecked != true;
-                    }
-                    oButton.RaiseClick();
-                }
-                else if (oTextBox != null && sCommand == "type")
-                {
-                    oTextBox.Text = sText;
-                }
-                else if (oDatePicker != null && sCommand == "type")
-                {
-                    oDatePicker.SelectedDate = sText == string.Empty ? (DateTime?)null : DateTime.ParseExact(sText, "yyyy-MM-dd", CultureInfo.InvariantCulture);
-                }
-                else if (oComboBox != null && sCommand == "select")
-                {
-                    oComboBox.SelectedItem = oComboBox.Items.FirstOrDefault(o => o.ToString() == sText);
-                }
+                oTextBox.Text = sText;
+            }
+            else if (sCommand == "type")
+            {
+                oDatePicker.SelectedDate = sText == string.Empty ? (DateTime?)null : dtDate;
             }
         }
 
