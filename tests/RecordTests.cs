@@ -15,14 +15,24 @@ namespace StampFileCreator.Tests
             m_oService = oService;
         }
 
-        [Fact]
-        public void LookUpFillsTheWholeFormFromTheStoredRecord()
+        /// <summary>
+        /// Starts with Save enabled, fills the form and saves it; gives the form's values before
+        /// and after filling.
+        /// </summary>
+        private (string, string) StartAndSave(string sSerialNumber, string sName)
         {
             Start("IsSaveEnabled=true");
             string sDefaults = Snapshot();
-            Fill("201", "Lookup");
+            Fill(sSerialNumber, sName);
             string sRecord = Snapshot();
             Expect("[MessageBox] Record Saved: Saved successfully!", "click m_btnSave");
+            return (sDefaults, sRecord);
+        }
+
+        [Fact]
+        public void LookUpFillsTheWholeFormFromTheStoredRecord()
+        {
+            (string sDefaults, string sRecord) = StartAndSave("201", "Lookup");
 
             LookUp("202", () => Get<TextBox>("m_txtName").Text == string.Empty);
             Assert.Equal(sDefaults, Snapshot());
@@ -113,11 +123,7 @@ namespace StampFileCreator.Tests
         [Fact]
         public void UndoBringsBackTheStoredRecordOrTheDefaults()
         {
-            Start("IsSaveEnabled=true");
-            string sDefaults = Snapshot();
-            Fill("801", "Undone");
-            string sRecord = Snapshot();
-            Expect("[MessageBox] Record Saved: Saved successfully!", "click m_btnSave");
+            (string sDefaults, string sRecord) = StartAndSave("801", "Undone");
 
             Do("type m_txtName Changed", "click m_chkParts", "click m_btnUndo");
             Until(() => Get<TextBox>("m_txtName").Text == "Undone");
