@@ -176,9 +176,8 @@ namespace StampFileCreator
             DateTime dtCurrentDate = System.DateTime.Now;
 
             // A date earlier than the current moment is rejected. A date later today still passes,
-            // because the comparison includes the time of day. If no date is selected,
-            // SelectedDate.Value throws.
-            if (m_dtPartsSourceLiteExpire.SelectedDate.Value.CompareTo(dtCurrentDate) < 0)
+            // because the comparison includes the time of day. No date at all is rejected too.
+            if (!m_dtPartsSourceLiteExpire.SelectedDate.HasValue || m_dtPartsSourceLiteExpire.SelectedDate.Value.CompareTo(dtCurrentDate) < 0)
             {
                 MessageBox.Show("You must select a future date.");
                 m_dtPartsSourceLiteExpire.Focus();
@@ -960,7 +959,14 @@ namespace StampFileCreator
                 this.IsEnabled = true;
             });
 
-            this.LoadUI(e.Result);
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error (LoadRecord)", MessageBoxButton.OK);
+            }
+            else
+            {
+                this.LoadUI(e.Result);
+            }
         }
 
         private void OnSaveRecordCompleted(object sender, SaveRecordCompletedEventArgs e)
@@ -1008,6 +1014,12 @@ namespace StampFileCreator
         private void OnLoadStampCompleted(object sender, LoadStampCompletedEventArgs e)
         {
             Stamp oStamp;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error (LoadStamp)", MessageBoxButton.OK);
+                return;
+            }
 
             oStamp = e.Result;
 
@@ -1059,7 +1071,14 @@ namespace StampFileCreator
         private void OnEncryptKeyCompleted(object sender, EncryptKeyCompletedEventArgs e)
         {
             // The returned key is only displayed; it is not saved with the record.
-            m_txtPartsSourceLiteKey.Text = e.Result;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error (EncryptKey)", MessageBoxButton.OK);
+            }
+            else
+            {
+                m_txtPartsSourceLiteKey.Text = e.Result;
+            }
         }
 
         #endregion

@@ -114,6 +114,7 @@ namespace StampFileCreator.Tests
 
             Do("click m_chkPartsSource", "click m_chkPartsSourceLite");
             Expect("[MessageBox] You must select a future date.", "type m_dtPartsSourceLiteExpire 2001-01-01", "click m_btnPartsSourceLiteKey");
+            Expect("[MessageBox] You must select a future date.", "type m_dtPartsSourceLiteExpire ", "click m_btnPartsSourceLiteKey");
             Assert.Equal(string.Empty, Get<TextBox>("m_txtPartsSourceLiteKey").Text);
             Do("type m_dtPartsSourceLiteExpire " + DateTime.Today.AddYears(1).ToString("yyyy-MM-dd"), "click m_btnPartsSourceLiteKey");
             Until(() => Get<TextBox>("m_txtPartsSourceLiteKey").Text.Length > 0);
@@ -134,7 +135,7 @@ namespace StampFileCreator.Tests
         }
 
         [Fact]
-        public void FailedSaveShowsTheErrorAndUnlocksThePage()
+        public void FailedServiceCallsShowTheErrorAndUnlockThePage()
         {
             Start("IsSaveEnabled=true");
             m_oService.Stop();
@@ -143,6 +144,8 @@ namespace StampFileCreator.Tests
                 Expect("[MessageBox] Error (SaveRecord): ", "type m_txtName Offline", "click m_btnSave");
                 Host.RunUntil(() => false, 1000);
                 Assert.True(m_oPage.IsEnabled);
+                Expect("[MessageBox] Error (LoadRecord): ", "type m_txtSerialNumber 901", "focus m_txtName");
+                Expect("[MessageBox] Error (LoadStamp): ", "type m_txtStamp not a stamp", "click m_btnLoad");
             }
             finally
             {

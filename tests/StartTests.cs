@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -58,10 +59,11 @@ namespace StampFileCreator.Tests
         [Fact]
         public void UnhandledErrorIsReportedToThePageAndTheProgramGoesOn()
         {
+            string sFile = Path.GetTempFileName();
+            File.Delete(sFile);
             Start("");
 
-            Do("click m_chkPartsSourceLite", "type m_dtPartsSourceLiteExpire ");
-            Expect("[Eval] throw new Error(\"Unhandled Error in Silverlight Application Nullable object must have a value.", "click m_btnPartsSourceLiteKey");
+            Expect("[Eval] throw new Error(\"Unhandled Error in Silverlight Application Could not find file", "file " + sFile, "click m_btnLoad");
 
             Do("type m_txtCountFacility x", "focus m_txtName");
             Assert.Equal("0", Get<TextBox>("m_txtCountFacility").Text);
