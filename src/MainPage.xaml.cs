@@ -193,7 +193,7 @@ namespace StampFileCreator
             }
         }
 
-        private string GetParamter(string sParameter)
+        private string GetParameter(string sParameter)
         {
             // Values come from Application.Current.Resources, which are filled from the host's
             // init parameters. A missing key returns an empty string, never null, so callers can
@@ -213,9 +213,9 @@ namespace StampFileCreator
             // Save stays disabled unless the host supplies the IsSaveEnabled resource as the exact
             // lowercase string "true". One named user may only save serial "999"; every other user
             // may save any serial.
-            if (GetParamter("IsSaveEnabled") == "true")
+            if (GetParameter("IsSaveEnabled") == "true")
             {
-                if (GetParamter("User").ToUpper() == "JDOE")
+                if (GetParameter("User").ToUpper() == "JDOE")
                 {
                     if (m_txtSerialNumber.Text == "999")
                     {
